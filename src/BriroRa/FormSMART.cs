@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace BriroRa
+{
+    public partial class FormSMART : Form
+    {
+        /// <summary>
+        /// Each row of data is ID, Name, Raw, Value, Worst, Threshold. Rows with a null ID are
+        /// skipped, and every kept row must have all six columns.
+        /// </summary>
+        public FormSMART(string[,] data)
+        {
+            InitializeComponent();
+            for (int c1 = 0; c1 < data.GetLength(0); c1++)
+            {
+                if (data[c1, 0] != null)
+                {
+                    ListViewItem listviewitem = new ListViewItem(data[c1, 0]);
+                    listviewitem.SubItems.AddRange(new string[] { 
+                        data[c1, 1], data[c1, 2], data[c1, 3], data[c1, 4], data[c1, 5] });
+                    listView_SMART.Items.AddRange(new ListViewItem[] { listviewitem });
+                }
+            }
+            listView_SMART.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            listView_SMART.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+            this.Height = Resize() + 30;
+        }
+
+        /// <summary>
+        /// At least one row is needed, since Items[0] is read. For example, 10 rows of 17 px and a
+        /// 25 px header give 170 + 25 + 50 = 245, so the form becomes 275 high.
+        /// </summary>
+        private int Resize()
+        {
+            int h = 0;
+            int LineHeight = listView_SMART.Items[0].Bounds.Height;
+            int itemheight = LineHeight * listView_SMART.Items.Count;
+            int headerheight = listView_SMART.Height - listView_SMART.ClientSize.Height;
+            h += itemheight;
+            h += headerheight;
+            h += 50;
+            listView_SMART.Height = h;
+            return h;
+        }
+
+        private void showSMART()
+        {
+
+        }
+    }
+}
