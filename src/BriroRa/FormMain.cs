@@ -6,6 +6,7 @@ using System.IO;
 using System.Management;
 using System.Security.Principal;
 using System.Windows.Forms;
+using Advantech.Disk;
 
 using PieChartControls;
 
@@ -168,7 +169,7 @@ namespace BriroRa
 			changeAccessCodeToolStripMenuItem.Enabled = false;
 			toolStripButton_Enable.Visible = false;
 
-			if (! Disk.isFenlaNex)
+			if (! Disk.isSQFlash)
 			{
 				toolStripStatusLabel_SNStatues.Text = "";
 				return;
@@ -375,7 +376,7 @@ namespace BriroRa
 		{
 			foreach (DiskHelper item in disklist)
 			{
-				if (hideNonFenlaNexDrivesToolStripMenuItem.Checked && ! item.isFenlaNex) {
+				if (hideNonFenlaNexDrivesToolStripMenuItem.Checked && ! item.isSQFlash) {
 					if (toolStripComboBox_disks.Items.IndexOf(item) >= 0) {
 						toolStripComboBox_disks.Items.Remove(item);
 					}

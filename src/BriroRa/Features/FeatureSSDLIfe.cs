@@ -10,7 +10,6 @@ using System.Threading;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using System.Timers;
-using BriroRa.Controls;
 
 namespace BriroRa.Features
 {
@@ -123,7 +122,7 @@ namespace BriroRa.Features
        
 
             VSmartAttr VendorSmartAtrribute = new VSmartAttr();
-            uint ret = SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out VendorSmartAtrribute, Marshal.SizeOf(VendorSmartAtrribute));
+            uint ret = (uint)SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out VendorSmartAtrribute, Marshal.SizeOf(VendorSmartAtrribute));
 
             // Any nonzero return code from the vendor read counts as failure.
             if (ret != 0) //Failure
