@@ -13,7 +13,7 @@ build:
 	done
 
 test: build
-	xvfb-run -a mono $(NUGET)/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe $(TESTBIN)/BriroRa.Tests.dll -parallel none
+	xvfb-run -a mono $(NUGET)/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe $(TESTBIN)/BriroRa.Tests.dll -parallel none -noshadow -noappdomain
 
 run: build
 	cd $(APP) && xvfb-run -a mono BriroRa.exe
