@@ -2,17 +2,6 @@ namespace BriroRa.Features
 {
 	partial class FeatureUC
 	{
-		private System.ComponentModel.IContainer components = null;
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		private void InitializeComponent()
 		{
 			this.panel_Split = new System.Windows.Forms.Panel();

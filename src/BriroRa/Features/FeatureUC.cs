@@ -10,6 +10,7 @@ namespace BriroRa.Features
 	/// </summary>
 	public partial class FeatureUC : UserControl
 	{
+		private static readonly Font TitleFont = new Font("Arial", 9F, FontStyle.Bold);
 		protected IDisk m_Disk;
 		private Icon m_Icon;
 
@@ -19,14 +20,9 @@ namespace BriroRa.Features
 			set { m_Icon = value; Invalidate(); }
 		}
 
-		public FeatureUC()
+		public FeatureUC(IDisk disk)
 		{
 			InitializeComponent();
-		}
-
-		public FeatureUC(IDisk disk)
-			: this()
-		{
 			m_Disk = disk;
 		}
 
@@ -39,8 +35,8 @@ namespace BriroRa.Features
 			base.OnPaint(e);
 			if (m_Icon != null)
 				e.Graphics.DrawIcon(m_Icon, new Rectangle(32, 10, 32, 32));
-			TextRenderer.DrawText(e.Graphics, Text, new Font("Arial", 9F, FontStyle.Bold),
-				new Rectangle(0, 46, 96, 20), ForeColor, TextFormatFlags.HorizontalCenter);
+			TextRenderer.DrawText(e.Graphics, Text, TitleFont, new Rectangle(0, 46, 96, 20), ForeColor,
+				TextFormatFlags.HorizontalCenter);
 		}
 	}
 }
