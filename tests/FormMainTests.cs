@@ -180,6 +180,9 @@ namespace BriroRa.Tests
         {
             Ui.UseDrives(Micron);
             FeatureUC info = Feature(Ui.Start(), 0);
+            Timer timer = Ui.Get<Timer>(info, "timer_Info");
+            Assert.True(timer.Enabled);
+            Assert.Equal(30000, timer.Interval);
             MethodInfo tick = typeof(FeatureInfo).GetMethod("timer_Info_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
 
             Ui.UseDrives(Micron.Replace("1500", "1600"));
