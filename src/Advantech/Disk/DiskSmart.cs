@@ -51,12 +51,11 @@ namespace Advantech.Disk
         /// </summary>
         public SMART_INFO GetSmartData(SmartAttributeType type)
         {
-            foreach (SMART_ATTRIBUTE attribute in m_DiskInfo.Smart_Attribute)
-            {
-                if (attribute.Id == (byte)type)
-                    return new SMART_INFO { Value = attribute.CurrentValue, Raw = attribute.RawValue };
-            }
-            return null;
+            int slot = DiskHelper.GetSmartData(new[] { m_DiskInfo }, 0, (byte)type);
+            if (slot == -1)
+                return null;
+            SMART_ATTRIBUTE attribute = m_DiskInfo.Smart_Attribute[slot];
+            return new SMART_INFO { Value = attribute.CurrentValue, Raw = attribute.RawValue };
         }
     }
 }
