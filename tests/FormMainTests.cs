@@ -89,6 +89,28 @@ namespace BriroRa.Tests
         }
 
         [Fact]
+        public void InformationLeavesOutFiguresTheDriveLacks()
+        {
+            Ui.UseDrives(Ui.SQFlash("RATED-1", "SBFM11.3", Vendor), Ui.SQFlash("UNRATED-1", "SBFM11.3", Vendor).Replace("S25M8", "S25X8"),
+                Ui.SQFlash("BARE-1").Replace("attr 0x01 100 100 50 5\n", "").Replace("attr 0xAD 100 100 0 0x00640000\n", ""),
+                Micron.Replace("attr 0xB4 95 95 10 1520\n", ""));
+            FormMain main = Ui.Start();
+            FeatureUC info = Feature(main, 0);
+
+            // An unlisted model letter gives no rated cycles, even after a rated drive.
+            Disks(main).SelectedIndex = 1;
+            Assert.Equal("0", Ui.Text(info, "label_MaxProgram"));
+            Assert.Null(LifeTip(info));
+
+            Disks(main).SelectedIndex = 2;
+            Assert.Equal(new[] { "--", "--" }, new[] { "label_AverageProgram", "label_ECCCount" }.Select(l => Ui.Text(info, l)));
+            Assert.Null(LifeTip(info));
+
+            Disks(main).SelectedIndex = 3;
+            Assert.Null(LifeTip(info));
+        }
+
+        [Fact]
         public void TemperatureRules()
         {
             Ui.UseDrives(Ui.Plain("HOT", "01", "attr 0xC2 100 100 0 150"), Ui.Plain("COLD", "01", "attr 0xC2 100 100 0 250"),

@@ -185,7 +185,8 @@ namespace BriroRa.Features
 			pieChart1.Items.Clear();
 			double dbLifeCycle = 0;
 
-			// Only SQ and Micron disks get a chart; for others it stays empty after Clear.
+			// Only SQ and Micron disks with a known life get a chart; for others it stays empty
+			// after Clear.
 			if (m_Disk.Disk.isSQFlash)
 			{
 				dbLifeCycle = GetSQFlashLifeCycle();
@@ -196,6 +197,9 @@ namespace BriroRa.Features
 				dbLifeCycle = GetCustomizeLifeCycle();
 			}
 			else return;
+
+			if (double.IsNaN(dbLifeCycle))
+				return;
 
 			// Add a new item to it
 			pieChart1.Items.Add(new PieChartControls.PieChartItem(dbLifeCycle, Color.CadetBlue, "", dbLifeCycle.ToString("0.0000") + " %", 0.0f));
@@ -211,7 +215,10 @@ namespace BriroRa.Features
 
 			Advantech.Disk.SMART_INFO smartInfo = SMART.GetSmartData(SmartAttributeType.PercentageofSparesRemaining);
 
-			// Spares remaining is used directly as the percent of life left.
+			// Spares remaining is used directly as the percent of life left; without it the life is
+			// unknown.
+			if (smartInfo == null)
+				return double.NaN;
 			double lifecycle = smartInfo.Value;
 			return lifecycle;
 		}
@@ -231,12 +238,16 @@ namespace BriroRa.Features
 
 				int i = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, 0xad);
 				// Fallback reads four raw bytes from offset 2 of attribute 0xAD, as
-				// ShowVendorSMART does.
+				// ShowVendorSMART does. Without it the life is unknown.
+				if (i == -1)
+					return double.NaN;
 				calculate_result = (BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[i].RawValue, 2));
 			}
 
 			// Uses MaxProgram set by ShowVendorSMART, which runs first. E.g. average 300 of 3000
-			// gives 100 - 10 = 90 %.
+			// gives 100 - 10 = 90 %. Without rated cycles the life is unknown.
+			if (MaxProgram == 0)
+				return double.NaN;
 			double lifecycle = (100 - Convert.ToDouble(calculate_result * 100) / Convert.ToDouble(MaxProgram));
 
 			return lifecycle;
@@ -296,18 +307,21 @@ namespace BriroRa.Features
 				{
 					//Ecc Count
 					int i = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, 0x01);
-					label_ECCCount.Text = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[i].RawValue, 0).ToString();
+					// An absent attribute leaves "--", as ShowSMART does.
+					if (i != -1)
+						label_ECCCount.Text = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[i].RawValue, 0).ToString();
 
 
 					//Average Eraser,No support ATA command
 					i = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, 0xad);
-					label_AverageProgram.Text = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[i].RawValue, 2).ToString();
+					if (i != -1)
+						label_AverageProgram.Text = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[i].RawValue, 2).ToString();
 				}
 
 
 			string Max_Prog;
 			// The eighth model-name character picks the rated P/E cycles, so ModelName must be at
-			// least 8 long. Other letters leave MaxProgram unchanged (0 at first).
+			// least 8 long. Other letters give 0.
 			Max_Prog = m_Disk.Disk.ModelName.Substring(7, 1);
 
 
@@ -326,6 +340,7 @@ namespace BriroRa.Features
 					MaxProgram = 100000;
 					break;
 				default:
+					MaxProgram = 0;
 					break;
 			}
 
