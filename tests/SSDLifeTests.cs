@@ -73,11 +73,18 @@ namespace BriroRa.Tests
             Assert.False(disks.Enabled);
             Assert.False(Ui.Get<Button>(ssd, "button_Enduarance").Enabled);
 
-            // The panel's own timer ticks twice, then the test ticks for it.
+            // The panel's own timer ticks on the UI thread: not while it sleeps, but twice as it
+            // pumps messages. Then the test ticks for it.
+            Thread.Sleep(1500);
+            Assert.Equal("SS", Ui.Text(ssd, "textBox_S"));
             for (int i = 0; i < 50 && Ui.Get<int>(ssd, "time") < 2; i++)
+            {
+                Application.DoEvents();
                 Thread.Sleep(100);
+            }
             Ui.Get<System.Timers.Timer>(ssd, "Timers_Timer").Enabled = false;
             Thread.Sleep(200);
+            Application.DoEvents();
             Assert.Equal(Ui.Get<int>(ssd, "time").ToString(), Ui.Text(ssd, "textBox_S"));
 
             TickTo(ssd, 30);
@@ -117,6 +124,22 @@ namespace BriroRa.Tests
             TickTo(ssd, 30);
             // 4096 MB written: 4 GB, and WA = 2 × 65536 / 4096 with no sector factor.
             Assert.Equal(new[] { "4", "2", "32" }, Figures(ssd).Take(3));
+        }
+
+        [Fact]
+        public void UnusedDriveStartsAtZeroAndLifeShowsWholeYears()
+        {
+            string unused = Ui.SQFlash("UNUSED-1").Replace("S25M8", "S25S8").Replace(Writes, "attr 0xF1 100 100 0 0");
+            Ui.UseDrives(unused);
+            FeatureUC ssd = SSDLife(Ui.Start());
+            Ui.Get<Button>(ssd, "button_Enduarance").PerformClick();
+            Ui.Get<System.Timers.Timer>(ssd, "Timers_Timer").Enabled = false;
+            Assert.Equal("0", Ui.Text(ssd, "label_HostWrite"));
+
+            Ui.UseDrives(unused.Replace("attr 0xF1 100 100 0 0", "attr 0xF1 100 100 0 4096").Replace(Erases, "attr 0xE7 97 96 0 0x00650000"));
+            TickTo(ssd, 1470);
+            // 100000 cycles / 1 × 1470 s = 1701.4 days: 4 years and 241 days.
+            Assert.Equal(new[] { "4", "241" }, Figures(ssd).Skip(4));
         }
 
         [Fact]

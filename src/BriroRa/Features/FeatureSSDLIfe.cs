@@ -335,10 +335,10 @@ namespace BriroRa.Features
             // 129,600,000 s.
             SSDLifeEstimation = Convert.ToInt64(MaxProgram / AverageEraseCount) * time;
            
-            // 129,600,000 s is 4.11 years, shown as 4. The day field is the total day count modulo
-            // 365, 1500 % 365 = 40. The remainder works on the double, so any fraction survives
-            // until Math.Round.
-            label_SSDLifetimeEstimationYY.Text = Math.Round(SSDLifeEstimation / 60 / 60 / 24 / 365).ToString();
+            // 129,600,000 s is 4.11 years, shown as 4: only whole years count. The day field is the
+            // total day count modulo 365, 1500 % 365 = 40. The remainder works on the double, so
+            // any fraction survives until Math.Round.
+            label_SSDLifetimeEstimationYY.Text = Math.Floor(SSDLifeEstimation / 60 / 60 / 24 / 365).ToString();
             label_SSDLifetimeEstimationDD.Text = Math.Round(SSDLifeEstimation / 60 / 60 / 24 % 365).ToString();
         }
 
@@ -360,7 +360,7 @@ namespace BriroRa.Features
                 
 
                 int IsZero = 0;
-                for (i = 0; i < strBuilder.Length; i++)
+                for (i = 0; i < strBuilder.Length - 1; i++)
                 {                  
                     if (strBuilder[i].ToString().Equals("0") == false)
                     {
@@ -445,6 +445,8 @@ namespace BriroRa.Features
             if (update.ThreadState == System.Threading.ThreadState.Unstarted)
             {
                 update.Start();
+                // The snapshot below is read once the refresh has replaced it.
+                update.Join();
             }
 
             int LabelNumber;
@@ -452,8 +454,8 @@ namespace BriroRa.Features
             if (LabelNumber != -1)
             {
                 // The raw bytes are reversed into a big-endian hex string and leading zero digits
-                // are dropped before parsing. Raw {0x10, 0x27, 0, 0, 0, 0} becomes "000000002710",
-                // then "2710", which is 10000.
+                // but the last are dropped before parsing. Raw {0x10, 0x27, 0, 0, 0, 0} becomes
+                // "000000002710", then "2710", which is 10000; all zero bytes give "0".
                 StringBuilder strBuilder = new StringBuilder();
                 int i = 0;
                 for (i = m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue.Length - 1; i >= 0; i--)
@@ -463,7 +465,7 @@ namespace BriroRa.Features
 
 
                 int IsZero = 0;
-                for (i = 0; i < strBuilder.Length; i++)
+                for (i = 0; i < strBuilder.Length - 1; i++)
                 {
                     if (strBuilder[i].ToString().Equals("0") == false)
                     {
@@ -567,8 +569,10 @@ namespace BriroRa.Features
 
                 //Start
                 Timers_Timer = new System.Timers.Timer();
-                // One tick per second, so time counts elapsed test seconds.
+                // One tick per second, so time counts elapsed test seconds. Ticks run on the UI
+                // thread, one at a time.
                 Timers_Timer.Interval = 1000;
+                Timers_Timer.SynchronizingObject = this;
                 Timers_Timer.Enabled = true;
                 Timers_Timer.Elapsed += new ElapsedEventHandler(ThreadtimerCnt);
         }
