@@ -52,7 +52,7 @@ namespace Advantech.DMI {
                     next++;
                 } else {
                     next += 2;
-                    return next;
+                    return next < RawData.Length ? next : -1;
                 }
             }
 
@@ -75,10 +75,12 @@ namespace Advantech.DMI {
 
         /// <summary>
         /// Type 1 is System Information. The 16 UUID bytes are copied in stored order, not
-        /// rearranged into the text form.
+        /// rearranged into the text form. Without a type 1 structure the result is null.
         /// </summary>
         public byte[] GetUUID() {
             int item_offset = GetItemOffsetByType(0x1);
+            if (item_offset == -1)
+                return null;
             byte[] uuid = new byte[16];
 
             for (int i = 0; i < uuid.Length; i++)
