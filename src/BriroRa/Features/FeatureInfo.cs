@@ -226,7 +226,7 @@ namespace BriroRa.Features
 		private double GetSQFlashLifeCycle()
 		{
 			uint calculate_result = 0;
-			if (0 == SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out AtaSmartAttrTable, Marshal.SizeOf(AtaSmartAttrTable)))
+			if (SQFlib.ErrorCode.Success == SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out AtaSmartAttrTable, Marshal.SizeOf(AtaSmartAttrTable)))
 			{
 				// Implics the support of ATA SMART command.
 				m_dwPowerOnTime = AtaSmartAttrTable.PowerOnTime;
@@ -294,7 +294,7 @@ namespace BriroRa.Features
 			Advantech.APIs.VSmartAttr sSmartAttrTable;
 			sSmartAttrTable = new Advantech.APIs.VSmartAttr();
 
-				if (0 == SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out sSmartAttrTable, Marshal.SizeOf(sSmartAttrTable)))
+				if (SQFlib.ErrorCode.Success == SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out sSmartAttrTable, Marshal.SizeOf(sSmartAttrTable)))
 				{
 					//Avaerage Erase
 					label_AverageProgram.Text = sSmartAttrTable.AverageProgram.ToString();

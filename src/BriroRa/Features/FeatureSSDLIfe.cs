@@ -122,10 +122,10 @@ namespace BriroRa.Features
        
 
             VSmartAttr VendorSmartAtrribute = new VSmartAttr();
-            uint ret = (uint)SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out VendorSmartAtrribute, Marshal.SizeOf(VendorSmartAtrribute));
+            SQFlib.ErrorCode ret = SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out VendorSmartAtrribute, Marshal.SizeOf(VendorSmartAtrribute));
 
             // Any nonzero return code from the vendor read counts as failure.
-            if (ret != 0) //Failure
+            if (ret != SQFlib.ErrorCode.Success) //Failure
             {
                 label_SSD_estimated.Text = "--";
                 return;
