@@ -215,7 +215,7 @@ namespace BriroRa
 
 		void SendAccessCode(string sn) {
 			DiskHelper.SNStatus err = Disk.SendAccessCode(sn);
-			string modelname = Disk.ModelName.ToString();
+			string modelname = Disk.ModelName;
 			int number = Disk.index;
 			CheckAccessCodeAvailable(err, modelname, number);
 		}
@@ -224,7 +224,7 @@ namespace BriroRa
 			// Every listed drive is tried, and each drive's result gets its own dialog.
 			foreach (var diskitem in disklist) {
 				DiskHelper.SNStatus err = diskitem.SendAccessCode(sn);
-				string modelname = diskitem.ModelName.ToString();
+				string modelname = diskitem.ModelName;
 				int number = diskitem.index;
 				CheckAccessCodeAvailable(err, modelname, number);
 			}
@@ -290,7 +290,7 @@ namespace BriroRa
 		void ChangeAccessCode(string orgsn, string newsn)
 		{
 			DiskHelper.SNStatus err = Disk.ChangeAccessCode(orgsn, newsn);
-			string modelname = Disk.ModelName.ToString();
+			string modelname = Disk.ModelName;
 			int number = Disk.index;
 			CheckAccessCodeAvailable(err, modelname, number);
 
@@ -304,7 +304,7 @@ namespace BriroRa
 		void ChangeAccessCodeForAllFenlaNex(string orgsn, string newsn){
 			foreach (var diskitem in disklist) {
 				DiskHelper.SNStatus err = diskitem.ChangeAccessCode(orgsn, newsn);
-				string modelname = diskitem.ModelName.ToString();
+				string modelname = diskitem.ModelName;
 				int number = diskitem.index;
 				CheckAccessCodeAvailable(err, modelname, number);
 
@@ -321,7 +321,7 @@ namespace BriroRa
 
 		void toolStripButton_Enable_Click(object sender, EventArgs e)
 		{
-			string modelname = Disk.ModelName.ToString();
+			string modelname = Disk.ModelName;
 			int number = Disk.index;
 			DiskHelper.SNStatus err = Disk.SetAccessCode(CurrentAccessCode);
 

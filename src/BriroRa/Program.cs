@@ -102,9 +102,9 @@ namespace BriroRa
         public DiskHelper(DiskInfo[] diskinfo, int index)
         { 
             m_index = index;            
-            m_ModelName = diskinfo[index].Model.ToString();
-            m_Firmware = diskinfo[index].Firmware.ToString();
-            m_SerialNumber = diskinfo[index].SerialNumber.ToString();
+            m_ModelName = diskinfo[index].Model;
+            m_Firmware = diskinfo[index].Firmware;
+            m_SerialNumber = diskinfo[index].SerialNumber;
             m_SMART_ATTRIBUTE = new SMART_ATTRIBUTE[30];
             for (int loop = 0; loop < 30; loop++)
                 m_SMART_ATTRIBUTE[loop] = diskinfo[index].Smart_Attribute[loop];
@@ -135,9 +135,9 @@ namespace BriroRa
         public DiskHelper(DiskInfo diskinfo, int index)
         {
             m_index = index;
-            m_ModelName = diskinfo.Model.ToString();
-            m_Firmware = diskinfo.Firmware.ToString();
-            m_SerialNumber = diskinfo.SerialNumber.ToString();
+            m_ModelName = diskinfo.Model;
+            m_Firmware = diskinfo.Firmware;
+            m_SerialNumber = diskinfo.SerialNumber;
             m_SMART_ATTRIBUTE = new SMART_ATTRIBUTE[30];
             for (int loop = 0; loop < 30; loop++)
                 m_SMART_ATTRIBUTE[loop] = diskinfo.Smart_Attribute[loop];

@@ -102,9 +102,9 @@ namespace BriroRa.Features
 		private void ShowInfo()
 		{
 			//FW
-			label_FW.Text = m_Disk.Disk.Firmware.ToString().Trim();
+			label_FW.Text = m_Disk.Disk.Firmware.Trim();
 			//SN
-			label_SN.Text = m_Disk.Disk.SerialNumber.ToString().Trim();
+			label_SN.Text = m_Disk.Disk.SerialNumber.Trim();
 		}
 
 		private void ShowSMART()

@@ -534,10 +534,9 @@ namespace BriroRa.Features
         {
                 // The tool strip stays off for the whole test and comes back only when Stop is
                 // confirmed with Yes.
-                if(m_Disk is FormMain)
+                if(m_Disk is FormMain mainForm)
                 {
-                    FormMain dlg = (FormMain)m_Disk;
-                    dlg.SetToolStripEnable(false);
+                    mainForm.SetToolStripEnable(false);
                 }
                 else
                 {
@@ -686,9 +685,9 @@ namespace BriroRa.Features
         {            
                 DialogResult result = MessageBox.Show("HostWrite                              :  " + Convert.ToDouble(label_HostWrite.Text) + "    <GB> " + Environment.NewLine +
                                                       "Average Erase Cycle            :  " + Convert.ToDouble(label_AverageEraseCycles.Text) + Environment.NewLine +
-                                                      "Write Amplification / TBW :  " + Convert.ToString(label_WriteAmplification.Text) + " / " + Convert.ToString(label_TBW.Text) + "    <TB> " + Environment.NewLine +
-                                                      "SSD Lifetime Estimation     :  " + Convert.ToString(label_SSDLifetimeEstimationYY.Text) + "    <Years> " + Convert.ToString(label_SSDLifetimeEstimationDD.Text) + "     <Days> " + Environment.NewLine +
-                                                      "Test time                               :  " + Convert.ToString(textBox_D.Text) + "    <D> " + Convert.ToString(textBox_H.Text) + "    <H> " + Convert.ToString(textBox_M.Text) + "    <M> " + Convert.ToString(textBox_S.Text) + "    <S> " + Environment.NewLine +
+                                                      "Write Amplification / TBW :  " + label_WriteAmplification.Text + " / " + label_TBW.Text + "    <TB> " + Environment.NewLine +
+                                                      "SSD Lifetime Estimation     :  " + label_SSDLifetimeEstimationYY.Text + "    <Years> " + label_SSDLifetimeEstimationDD.Text + "     <Days> " + Environment.NewLine +
+                                                      "Test time                               :  " + textBox_D.Text + "    <D> " + textBox_H.Text + "    <H> " + textBox_M.Text + "    <M> " + textBox_S.Text + "    <S> " + Environment.NewLine +
                                                       "* Yes: Test result will be reset!,    No: Continue testing! " + Environment.NewLine, "Test Result", MessageBoxButtons.YesNo);
 
                 // Yes stops the timer and clears every counter and baseline, so the next Start
@@ -713,10 +712,9 @@ namespace BriroRa.Features
                     ReLoadSMARTValue();
 
                     {           
-                        if(m_Disk is FormMain)
+                        if(m_Disk is FormMain mainForm)
                         {
-                            FormMain dlg = (FormMain)m_Disk;
-                            dlg.SetToolStripEnable(true);
+                            mainForm.SetToolStripEnable(true);
                         }
                         else
                         {
