@@ -215,18 +215,14 @@ namespace BriroRa
 
 		void SendAccessCode(string sn) {
 			DiskHelper.SNStatus err = Disk.SendAccessCode(sn);
-			string modelname = Disk.ModelName;
-			int number = Disk.index;
-			CheckAccessCodeAvailable(err, modelname, number);
+			CheckAccessCodeAvailable(err, Disk.ModelName, Disk.index);
 		}
 
 		void SendAccessCodeForAllFenlaNex(string sn) {
 			// Every listed drive is tried, and each drive's result gets its own dialog.
 			foreach (var diskitem in disklist) {
 				DiskHelper.SNStatus err = diskitem.SendAccessCode(sn);
-				string modelname = diskitem.ModelName;
-				int number = diskitem.index;
-				CheckAccessCodeAvailable(err, modelname, number);
+				CheckAccessCodeAvailable(err, diskitem.ModelName, diskitem.index);
 			}
 		}
 
@@ -290,9 +286,7 @@ namespace BriroRa
 		void ChangeAccessCode(string orgsn, string newsn)
 		{
 			DiskHelper.SNStatus err = Disk.ChangeAccessCode(orgsn, newsn);
-			string modelname = Disk.ModelName;
-			int number = Disk.index;
-			CheckAccessCodeAvailable(err, modelname, number);
+			CheckAccessCodeAvailable(err, Disk.ModelName, Disk.index);
 
 			// The new code is sent only after the drive has accepted the change.
 			if (err == DiskHelper.SNStatus.OK)
@@ -304,9 +298,7 @@ namespace BriroRa
 		void ChangeAccessCodeForAllFenlaNex(string orgsn, string newsn){
 			foreach (var diskitem in disklist) {
 				DiskHelper.SNStatus err = diskitem.ChangeAccessCode(orgsn, newsn);
-				string modelname = diskitem.ModelName;
-				int number = diskitem.index;
-				CheckAccessCodeAvailable(err, modelname, number);
+				CheckAccessCodeAvailable(err, diskitem.ModelName, diskitem.index);
 
 				if (err == DiskHelper.SNStatus.OK)
 				{
@@ -364,8 +356,7 @@ namespace BriroRa
 
 		void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			FormAbout fa = new FormAbout();
-			fa.ShowDialog();
+			new FormAbout().ShowDialog();
 		}
 
 		void hideUnsupportFeaturesToolStripMenuItem_Click(object sender, EventArgs e)

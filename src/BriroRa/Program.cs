@@ -20,8 +20,7 @@ namespace BriroRa
             // This must run before any window is created, so it has to stay ahead of constructing
             // FormMain; otherwise it throws InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            FormMain frmmain = new FormMain(); 
-            Application.Run(frmmain);
+            Application.Run(new FormMain());
         }
     }
 
@@ -162,8 +161,7 @@ namespace BriroRa
 
         public override string ToString()
         {
-            string text = m_ModelName + " [" + m_Interface + "]";
-            return text;
+            return m_ModelName + " [" + m_Interface + "]";
         }
 
         /// <summary>

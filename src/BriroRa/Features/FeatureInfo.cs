@@ -68,8 +68,7 @@ namespace BriroRa.Features
 
 		private void UpdateReload()
 		{
-			int iDiskCount = 0;
-			iDiskCount = Disklib.GetDiskNumber();
+			int iDiskCount = Disklib.GetDiskNumber();
 
 
 			// If the library's disk count differs from m_Disk.DiskNumber, the refresh is skipped
@@ -83,9 +82,7 @@ namespace BriroRa.Features
 
 			Disklib.CallInit(diskinfo);
 
-			DiskHelper newDisk = new DiskHelper(diskinfo, m_Disk.Disk.index);
-
-			m_Disk.Disk = newDisk;
+			m_Disk.Disk = new DiskHelper(diskinfo, m_Disk.Disk.index);
 
 			ShowInfo();
 			ShowSMART();
@@ -219,8 +216,7 @@ namespace BriroRa.Features
 			// unknown.
 			if (smartInfo == null)
 				return double.NaN;
-			double lifecycle = smartInfo.Value;
-			return lifecycle;
+			return smartInfo.Value;
 		}
 
 		private double GetSQFlashLifeCycle()
@@ -248,9 +244,7 @@ namespace BriroRa.Features
 			// gives 100 - 10 = 90 %. Without rated cycles the life is unknown.
 			if (MaxProgram == 0)
 				return double.NaN;
-			double lifecycle = (100 - Convert.ToDouble(calculate_result * 100) / Convert.ToDouble(MaxProgram));
-
-			return lifecycle;
+			return 100 - Convert.ToDouble(calculate_result * 100) / Convert.ToDouble(MaxProgram);
 		}
 
 		private void ShowVendorSMART()
@@ -291,8 +285,7 @@ namespace BriroRa.Features
 				return;
 
 
-			Advantech.APIs.VSmartAttr sSmartAttrTable;
-			sSmartAttrTable = new Advantech.APIs.VSmartAttr();
+			Advantech.APIs.VSmartAttr sSmartAttrTable = new Advantech.APIs.VSmartAttr();
 
 				if (SQFlib.ErrorCode.Success == SQFlib.ReadVendorSMARTAttributes(m_Disk.Disk.index, out sSmartAttrTable, Marshal.SizeOf(sSmartAttrTable)))
 				{
@@ -319,13 +312,9 @@ namespace BriroRa.Features
 				}
 
 
-			string Max_Prog;
 			// The eighth model-name character picks the rated P/E cycles, so ModelName must be at
 			// least 8 long. Other letters give 0.
-			Max_Prog = m_Disk.Disk.ModelName.Substring(7, 1);
-
-
-			switch (Max_Prog)
+			switch (m_Disk.Disk.ModelName.Substring(7, 1))
 			{
 				case "M":
 					MaxProgram = 3000;
@@ -398,8 +387,7 @@ namespace BriroRa.Features
 		{
 			showSmartRawDate();
 
-			FormSMART frm = new FormSMART(SmartRawData);
-			frm.Show();
+			new FormSMART(SmartRawData).Show();
 		}
 
 		private void timer_Info_Tick(object sender, EventArgs e)

@@ -78,8 +78,7 @@ namespace BriroRa.Features
             DiskInfo[] dkInfo = new DiskInfo[num];
             Disklib.CallInit(dkInfo);
      
-            int LabelNumber;
-            LabelNumber = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            int LabelNumber = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
             if(LabelNumber == -1)
             {
                 supportSSDLife = false;
@@ -169,8 +168,7 @@ namespace BriroRa.Features
 
             UpdateReload();
 
-            int LabelNumber;
-            LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
             // AverageProgram is 4 bytes at offset 2 of the SSDLifeLeft raw value. Power-on hours
             // come from the refreshed disk info.
             AverageProgram = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
@@ -263,8 +261,7 @@ namespace BriroRa.Features
         {
             UpdateReload();
 
-            int LabelNumber;
-            LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
             // The erase count shares the SSDLifeLeft raw bytes with AverageProgram: 4 bytes from
             // offset 2, so the raw value must hold at least 6 bytes.
             AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
@@ -421,8 +418,7 @@ namespace BriroRa.Features
         /// </summary>
         private void UpdateReload()
         {
-            int num = 0;
-            num = Disklib.GetDiskNumber();
+            int num = Disklib.GetDiskNumber();
             if (num != m_Disk.DiskNumber)
             {
                 return;
@@ -431,9 +427,7 @@ namespace BriroRa.Features
             DiskInfo[] dkInfo = new DiskInfo[num];
             Disklib.CallInit(dkInfo);
 
-            DiskHelper disk = new DiskHelper(dkInfo, m_Disk.Disk.index);
-
-            m_Disk.Disk = disk;
+            m_Disk.Disk = new DiskHelper(dkInfo, m_Disk.Disk.index);
         }
 
         private double ExternelHostWrite_Function()
@@ -449,8 +443,7 @@ namespace BriroRa.Features
                 update.Join();
             }
 
-            int LabelNumber;
-            LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
+            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
             if (LabelNumber != -1)
             {
                 // The raw bytes are reversed into a big-endian hex string and leading zero digits
@@ -545,8 +538,7 @@ namespace BriroRa.Features
      
                 HostWrite = ExternelHostWrite_Function();
 
-                int LabelNumber;
-                LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+                int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
                 AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
               
                 if(time == 0)           
