@@ -12,26 +12,26 @@ namespace BriroRa
         public FormSMART(string[,] data)
         {
             InitializeComponent();
-            for (int c1 = 0; c1 < data.GetLength(0); c1++)
+            for (int row = 0; row < data.GetLength(0); row++)
             {
-                if (data[c1, 0] != null)
+                if (data[row, 0] != null)
                 {
-                    ListViewItem listviewitem = new ListViewItem(data[c1, 0]);
+                    ListViewItem listviewitem = new ListViewItem(data[row, 0]);
                     listviewitem.SubItems.AddRange(new string[] { 
-                        data[c1, 1], data[c1, 2], data[c1, 3], data[c1, 4], data[c1, 5] });
+                        data[row, 1], data[row, 2], data[row, 3], data[row, 4], data[row, 5] });
                     listView_SMART.Items.AddRange(new ListViewItem[] { listviewitem });
                 }
             }
             listView_SMART.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
             listView_SMART.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
-            this.Height = Resize() + 30;
+            this.Height = ResizeListView() + 30;
         }
 
         /// <summary>
         /// At least one row is needed, since Items[0] is read. For example, 10 rows of 17 px and a
         /// 25 px header give 170 + 25 + 50 = 245, so the form becomes 275 high.
         /// </summary>
-        private int Resize()
+        private int ResizeListView()
         {
             int h = 0;
             int LineHeight = listView_SMART.Items[0].Bounds.Height;

@@ -337,7 +337,7 @@ namespace BriroRa.Features
 
 		}
 
-		private void showSmartRawDate()
+		private void showSmartRawData()
 		{
 
 			// 100 rows are allocated but only the first 30 attributes are read; rows with Id 0
@@ -385,7 +385,7 @@ namespace BriroRa.Features
 
 		private void button_SMARTList_Click(object sender, EventArgs e)
 		{
-			showSmartRawDate();
+			showSmartRawData();
 
 			new FormSMART(SmartRawData).Show();
 		}

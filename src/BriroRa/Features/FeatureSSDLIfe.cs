@@ -38,7 +38,7 @@ namespace BriroRa.Features
         private int time = 0;
         private int timercount = 0;        
 
-        private string ModelName;
+        private string FirmwarePrefix;
         private bool supportSSDLife;
 
         public Thread Time;
@@ -78,14 +78,14 @@ namespace BriroRa.Features
             DiskInfo[] dkInfo = new DiskInfo[num];
             Disklib.CallInit(dkInfo);
      
-            int LabelNumber = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
-            if(LabelNumber == -1)
+            int AttributeSlot = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            if(AttributeSlot == -1)
             {
                 supportSSDLife = false;
             }
 
-            LabelNumber = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
-            if(LabelNumber == -1)
+            AttributeSlot = DiskHelper.GetSmartData(dkInfo, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
+            if(AttributeSlot == -1)
             {
                 supportSSDLife = false;
             }
@@ -98,7 +98,7 @@ namespace BriroRa.Features
 
                 // The first two firmware characters choose the host-write unit; "S9" is the only
                 // value treated as MB.
-                ModelName = m_Disk.Disk.Firmware.Substring(0, 2);
+                FirmwarePrefix = m_Disk.Disk.Firmware.Substring(0, 2);
   
             }
         }   
@@ -168,10 +168,10 @@ namespace BriroRa.Features
 
             UpdateReload();
 
-            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            int AttributeSlot = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
             // AverageProgram is 4 bytes at offset 2 of the SSDLifeLeft raw value. Power-on hours
             // come from the refreshed disk info.
-            AverageProgram = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
+            AverageProgram = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[AttributeSlot].RawValue, 2);
 
             PowerOnHours = m_Disk.Disk.PowerOnHour;
 
@@ -236,7 +236,7 @@ namespace BriroRa.Features
 
                 WriteAmplification = AverageEraseCount * DeviceCapacity / HostWrite;                
 
-                if (ModelName != "S9")
+                if (FirmwarePrefix != "S9")
                 {
                     //HostWrite Unit is 512, SF-2242 unit is 2KB
                     WriteAmplification = WriteAmplification * 1024 * 2;
@@ -261,10 +261,10 @@ namespace BriroRa.Features
         {
             UpdateReload();
 
-            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+            int AttributeSlot = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
             // The erase count shares the SSDLifeLeft raw bytes with AverageProgram: 4 bytes from
             // offset 2, so the raw value must hold at least 6 bytes.
-            AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
+            AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[AttributeSlot].RawValue, 2);
 
             // Only the first reading of a test becomes the baseline. Later readings are reported
             // as the increase over it.
@@ -313,7 +313,7 @@ namespace BriroRa.Features
 
             // Other models count 512-byte sectors, and 2048 of them make one MB, hence the factor
             // 1024 × 2.
-            if (ModelName != "S9")
+            if (FirmwarePrefix != "S9")
             {
                 //HostWrite Unit is 512, SF-2242 unit is 2KB
                 WriteAmplification = WriteAmplification * 1024 * 2;
@@ -356,25 +356,25 @@ namespace BriroRa.Features
                 }
                 
 
-                int IsZero = 0;
+                int LeadingZeros = 0;
                 for (i = 0; i < strBuilder.Length - 1; i++)
                 {                  
                     if (strBuilder[i].ToString().Equals("0") == false)
                     {
                         break;
                     }
-                    IsZero++;
+                    LeadingZeros++;
                 }
 
                 string str = strBuilder.ToString();
-                str = str.Substring(IsZero);
+                str = str.Substring(LeadingZeros);
 
                 count = Convert.ToUInt64(str, 16);
                 count = count - HostWrite_ori;
 
                 if(count < 0)
                 {
-                    if (ModelName == "S9")
+                    if (FirmwarePrefix == "S9")
                     {
                         count = Convert.ToDouble(label_HostWrite.Text) * 1024;
                        
@@ -398,7 +398,7 @@ namespace BriroRa.Features
             }
             else
             {
-                if(ModelName == "S9")
+                if(FirmwarePrefix == "S9")
                 {                    
                     label_HostWrite.Text = Math.Round((count / 1024), 2).ToString();                
                 }
@@ -443,32 +443,32 @@ namespace BriroRa.Features
                 update.Join();
             }
 
-            int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
-            if (LabelNumber != -1)
+            int AttributeSlot = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.TotalHostWriteNAND);
+            if (AttributeSlot != -1)
             {
                 // The raw bytes are reversed into a big-endian hex string and leading zero digits
                 // but the last are dropped before parsing. Raw {0x10, 0x27, 0, 0, 0, 0} becomes
                 // "000000002710", then "2710", which is 10000; all zero bytes give "0".
                 StringBuilder strBuilder = new StringBuilder();
                 int i = 0;
-                for (i = m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue.Length - 1; i >= 0; i--)
+                for (i = m_Disk.Disk.SMART_ATTRIBUTE[AttributeSlot].RawValue.Length - 1; i >= 0; i--)
                 {
-                    strBuilder.Append(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue[i].ToString("X2"));
+                    strBuilder.Append(m_Disk.Disk.SMART_ATTRIBUTE[AttributeSlot].RawValue[i].ToString("X2"));
                 }
 
 
-                int IsZero = 0;
+                int LeadingZeros = 0;
                 for (i = 0; i < strBuilder.Length - 1; i++)
                 {
                     if (strBuilder[i].ToString().Equals("0") == false)
                     {
                         break;
                     }
-                    IsZero++;
+                    LeadingZeros++;
                 }
 
                 string str = strBuilder.ToString();
-                str = str.Substring(IsZero);
+                str = str.Substring(LeadingZeros);
 
                 count = Convert.ToUInt64(str, 16);
                 // On the first call of a test HostWrite_ori is still 0, so the absolute counter is
@@ -481,7 +481,7 @@ namespace BriroRa.Features
                 // 512-byte sectors otherwise.
                 if (count < 0)
                 {
-                    if (ModelName == "S9")
+                    if (FirmwarePrefix == "S9")
                     {
                         count = Convert.ToDouble(label_HostWrite.Text) * 1024;
 
@@ -508,7 +508,7 @@ namespace BriroRa.Features
             {
                 // S9 counts MB, so count / 1024 is GB. Other models count 512-byte sectors, so
                 // count × 512 / 1024³ is GB.
-                if (ModelName == "S9")
+                if (FirmwarePrefix == "S9")
                 {
                     label_HostWrite.Text = Math.Round((count / 1024), 2).ToString();
                 }
@@ -538,8 +538,8 @@ namespace BriroRa.Features
      
                 HostWrite = ExternelHostWrite_Function();
 
-                int LabelNumber = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
-                AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[LabelNumber].RawValue, 2);
+                int AttributeSlot = DiskHelper.GetSmartData(m_Disk, m_Disk.Disk.index, (byte)SMART_Attribute.SSDLifeLeft);
+                AverageEraseCount = BitConverter.ToUInt32(m_Disk.Disk.SMART_ATTRIBUTE[AttributeSlot].RawValue, 2);
               
                 if(time == 0)           
                 {
